@@ -1,0 +1,10 @@
+using UnityEngine;
+
+// Loading fade of the camera.
+public class LoadingCameraFade : LoadingFade
+{
+	public static LoadingCameraFade Create(GameObject go)
+	{
+		return go.AddComponent<LoadingCameraFade>();
+	}
+}
