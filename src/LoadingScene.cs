@@ -87,8 +87,8 @@ public class LoadingScene : MonoBehaviour
 		{
 			// Cleared only here, so new scene requests wait until the fade-out finishes.
 			IsLoading = false;
-		// Destroy me.
-		Object.DestroyImmediate(this.gameObject, true);
+			// Destroy me.
+			Object.DestroyImmediate(this.gameObject, true);
 		});
 	}
 }
